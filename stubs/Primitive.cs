@@ -36,7 +36,7 @@ namespace Microsoft.SmallBasic.Library
 
 		public static Primitive SetArrayValue(Primitive value, Primitive array, Primitive index)
 		{
-			var items = new Dictionary<string, Primitive>(array.items ?? new Dictionary<string, Primitive>());
+			var items = array.items == null ? new Dictionary<string, Primitive>() : new Dictionary<string, Primitive>(array.items);
 			items[index.ToString()] = value;
 			return new Primitive(null, items);
 		}
