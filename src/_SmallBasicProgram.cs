@@ -85,21 +85,21 @@ internal sealed class _SmallBasicProgram
 				// strictly lower, so the order is highest to lowest, and students with equal marks
 				// keep their relative order against each other only as far as this exchange sort
 				// allows.
-				if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((Microsoft.SmallBasic.Library.Primitive)(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(mark, i) < Microsoft.SmallBasic.Library.Primitive.GetArrayValue(mark, j))))
+				if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(mark, i) < Microsoft.SmallBasic.Library.Primitive.GetArrayValue(mark, j)))
 				{
 					// The mark, name and age arrays are parallel, keyed by the same index, so
 					// every swap of marks must be repeated for names and ages; dropping either of
 					// the other two swaps would attach a student's mark to another student's name
 					// or age.
 					temp = Microsoft.SmallBasic.Library.Primitive.GetArrayValue(mark, i);
-					mark = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)Microsoft.SmallBasic.Library.Primitive.GetArrayValue(mark, j), mark, i);
-					mark = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)temp, mark, j);
+					mark = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(mark, j), mark, i);
+					mark = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(temp, mark, j);
 					temp1 = Microsoft.SmallBasic.Library.Primitive.GetArrayValue(name, i);
-					name = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)Microsoft.SmallBasic.Library.Primitive.GetArrayValue(name, j), name, i);
-					name = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)temp1, name, j);
+					name = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(name, j), name, i);
+					name = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(temp1, name, j);
 					temp2 = Microsoft.SmallBasic.Library.Primitive.GetArrayValue(age, i);
-					age = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)Microsoft.SmallBasic.Library.Primitive.GetArrayValue(age, j), age, i);
-					age = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)temp2, age, j);
+					age = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(age, j), age, i);
+					age = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(temp2, age, j);
 				}
 				j = (Microsoft.SmallBasic.Library.Primitive)(j + (Microsoft.SmallBasic.Library.Primitive)1.0);
 			}
